@@ -1,0 +1,291 @@
+using System.Linq;
+using System.Text;
+
+namespace AddSongForAndroid
+{
+    /// <summary>
+    /// 添加歌曲格式类
+    /// </summary>
+    public class Song
+    {
+        /// <summary>
+        /// Every field is kept as text, even the number and word count, and is written out as given
+        /// with no trimming or checks. The order of these fields is the column order of the list
+        /// file.
+        /// </summary>
+        private string _Number;//歌曲编号
+        private string _SongName;//歌曲名 
+        private string _Singer;//歌手 
+        private string _Language;//语音 
+        private string _MovieType;//影片类型 
+        private string _DanceType;//舞蹈类型 
+        private string _SongCatory;//歌曲分类 
+        private string _PopularType;//流行类别 
+        private string _PictureType;//画面类型 
+        private string _Voice;//音轨 
+        private string _WordCount;//歌词字数 
+        private string _YuanPanChang;//原盘长 
+        private string _HuaZhi;//画质 
+
+        public string Number
+        {
+            get { return _Number; }
+            set { _Number = value; }
+        }
+
+        public string SongName
+        {
+            get { return _SongName; }
+            set { _SongName = value; }
+        }
+
+        public string Singer
+        {
+            get { return _Singer; }
+            set { _Singer = value; }
+        }
+
+        public string Language
+        {
+            get { return _Language; }
+            set { _Language = value; }
+        }
+
+        public string MovieType
+        {
+            get { return _MovieType; }
+            set { _MovieType = value; }
+        }
+
+        public string DanceType
+        {
+            get { return _DanceType; }
+            set { _DanceType = value; }
+        }
+
+        public string SongCatory
+        {
+            get { return _SongCatory; }
+            set { _SongCatory = value; }
+        }
+
+        public string PopularType
+        {
+            get { return _PopularType; }
+            set { _PopularType = value; }
+        }
+
+        public string PictureType
+        {
+            get { return _PictureType; }
+            set { _PictureType = value; }
+        }
+
+        public string Voice
+        {
+            get { return _Voice; }
+            set { _Voice = value; }
+        }
+
+        public string WordCount
+        {
+            get { return _WordCount; }
+            set { _WordCount = value; }
+        }
+
+        public string YuanPanChang
+        {
+            get { return _YuanPanChang; }
+            set { _YuanPanChang = value; }
+        }
+
+        public string HuaZhi
+        {
+            get { return _HuaZhi; }
+            set { _HuaZhi = value; }
+        }
+
+        public string LineEnd
+        {
+            get
+            {
+                // The bytes 13 and 10 decode as CR LF, so every line this class ends is a
+                // Windows-style "\r\n" whatever the host's Environment.NewLine is.
+                byte[] TempBytes = new byte[2] { 13, 10 };
+                string Temp = Encoding.UTF8.GetString(TempBytes);
+                return Temp;
+            }
+        }
+
+        /// <summary>
+        /// 添加歌曲字符串格式
+        /// </summary>
+        /// <returns></returns>
+        public string GetSongLine()
+        {
+            // The output is a leading "|", then thirteen fields each followed by "|", then "||".
+            // With Number "1", SongName "A" and the rest empty, the result is "|1|A" followed by
+            // 14 pipes.
+            StringBuilder Temp1 = new StringBuilder();
+            Temp1.Append("|");
+            Temp1.Append(Number + "|");
+            Temp1.Append(SongName + "|");
+            // The checks give the same text as appending the value plus "|" directly, since a null
+            // string concatenates as empty. A missing field still takes one "|", so the column
+            // count never shifts. Number and SongName at 125 and 126 are appended without a check
+            // for the same reason.
+            Temp1.Append(string.IsNullOrEmpty(Singer) ? "|" : Singer + "|");
+            Temp1.Append(string.IsNullOrEmpty(Language) ? "|" : Language + "|");
+            Temp1.Append(string.IsNullOrEmpty(MovieType) ? "|" : MovieType + "|");
+            Temp1.Append(string.IsNullOrEmpty(DanceType) ? "|" : DanceType + "|");
+            Temp1.Append(string.IsNullOrEmpty(SongCatory) ? "|" : SongCatory + "|");
+            Temp1.Append(string.IsNullOrEmpty(PopularType) ? "|" : PopularType + "|");
+            Temp1.Append(string.IsNullOrEmpty(PictureType) ? "|" : PictureType + "|");
+            Temp1.Append(string.IsNullOrEmpty(Voice) ? "|" : Voice + "|");
+            Temp1.Append(string.IsNullOrEmpty(WordCount) ? "|" : WordCount + "|");
+            Temp1.Append(string.IsNullOrEmpty(YuanPanChang) ? "|" : YuanPanChang + "|");
+            Temp1.Append(string.IsNullOrEmpty(HuaZhi) ? "|" : HuaZhi + "|");
+            Temp1.Append("||");
+            return Temp1.ToString();
+        }
+
+        /// <summary>
+        /// 添加歌曲字符串格式(尾部含换行符)
+        /// </summary>
+        /// <returns></returns>
+        public string GetSongLineEnter()
+        {
+            // The fields are joined in the same order as GetSongLine but with no "|" between them.
+            // Null fields become empty text. Only the "||" tail and CR LF are added after the
+            // fields.
+            string Temp = Number
+                + SongName
+                + Singer
+                + Language
+                + MovieType
+                + DanceType
+                + SongCatory
+                + PopularType
+                + PictureType
+                + Voice
+                + WordCount
+                + YuanPanChang
+                + HuaZhi
+                + "||"
+                + LineEnd;
+            return Temp;
+        }
+
+        /// <summary>
+        /// 添加歌曲字符串数组
+        /// </summary>
+        /// <returns></returns>
+        public string[] GetSongArray()
+        {
+            // The array has 15 elements: the thirteen fields in line order, then two empty strings
+            // that stand for the "||" tail. Null fields stay null here and are not turned into
+            // empty strings.
+            string[] Temp = new string[]{
+                Number,
+                SongName ,
+                Singer ,
+                Language ,
+                MovieType ,
+                DanceType ,
+                SongCatory ,
+                PopularType ,
+                PictureType ,
+                Voice ,
+                WordCount ,
+                YuanPanChang ,
+                HuaZhi ,
+                "" ,
+                ""  
+             };
+            return Temp;
+        }
+
+        /// <summary>
+        /// 添加歌曲字符串数组(尾部含换行符)
+        /// </summary>
+        /// <returns></returns>
+        public string[] GetSongArrayEnter()
+        {
+            // This array has the same 15 elements as GetSongArray plus a 16th that holds CR LF, so
+            // callers that join it must not add their own line break.
+            string[] Temp = new string[]{
+                Number,
+                SongName ,
+                Singer ,
+                Language ,
+                MovieType ,
+                DanceType ,
+                SongCatory ,
+                PopularType ,
+                PictureType ,
+                Voice ,
+                WordCount ,
+                YuanPanChang ,
+                HuaZhi ,
+                "" ,
+                "",
+                LineEnd//尾部添加换行符
+             };
+            return Temp;
+        }
+
+        /// <summary>
+        /// 添加歌曲字符串格式(byte格式)
+        /// </summary>
+        /// <returns></returns>
+        public byte[] GetSongByte()
+        {
+            StringBuilder Temp1 = new StringBuilder();
+            Temp1.Append("|");
+            Temp1.Append(Number + "|");
+            Temp1.Append(SongName + "|");
+            Temp1.Append(string.IsNullOrEmpty(Singer) ? "|" : Singer + "|");
+            Temp1.Append(string.IsNullOrEmpty(Language) ? "|" : Language + "|");
+            Temp1.Append(string.IsNullOrEmpty(MovieType) ? "|" : MovieType + "|");
+            Temp1.Append(string.IsNullOrEmpty(DanceType) ? "|" : DanceType + "|");
+            Temp1.Append(string.IsNullOrEmpty(SongCatory) ? "|" : SongCatory + "|");
+            Temp1.Append(string.IsNullOrEmpty(PopularType) ? "|" : PopularType + "|");
+            Temp1.Append(string.IsNullOrEmpty(PictureType) ? "|" : PictureType + "|");
+            Temp1.Append(string.IsNullOrEmpty(Voice) ? "|" : Voice + "|");
+            Temp1.Append(string.IsNullOrEmpty(WordCount) ? "|" : WordCount + "|");
+            Temp1.Append(string.IsNullOrEmpty(YuanPanChang) ? "|" : YuanPanChang + "|");
+            Temp1.Append(string.IsNullOrEmpty(HuaZhi) ? "|" : HuaZhi + "|");
+            Temp1.Append("||");
+            // This must produce the same text as GetSongLine, so any change to the field order or
+            // separators has to be made in both places. Encoding.UTF8.GetBytes writes no
+            // byte-order mark.
+            byte[] Temp = Encoding.UTF8.GetBytes(Temp1.ToString());
+            return Temp;
+        }
+
+        /// <summary>
+        /// 歌曲编号byte格式
+        /// </summary>
+        /// <returns></returns>
+        public byte[] GetSongNoByte()
+        {
+            // Encoding.GetBytes throws ArgumentNullException when Number is null, so Number must
+            // be set before this call.
+            byte[] Temp = Encoding.UTF8.GetBytes(Number);
+            return Temp;
+        }
+
+        /// <summary>
+        /// 歌曲编号添加换行符byte格式
+        /// </summary>
+        /// <returns></returns>
+        public byte[] GetSongNo_LineEndByte()
+        {
+            // Concatenation turns a null Number into empty text, so this call returns just the CR
+            // LF bytes instead of throwing.
+            string SongTemp = Number + LineEnd;
+            byte[] Temp = Encoding.UTF8.GetBytes(SongTemp);
+            return Temp;
+        }
+    }
+}
