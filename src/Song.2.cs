@@ -6,105 +6,8 @@ namespace AddSongForAndroid
     /// <summary>
     /// 添加歌曲格式类
     /// </summary>
-    public class Song
+    public partial class Song
     {
-        /// <summary>
-        /// Every field is kept as text, even the number and word count, and is written out as given
-        /// with no trimming or checks. The order of these fields is the column order of the list
-        /// file.
-        /// </summary>
-        private string _Number;//歌曲编号
-        private string _SongName;//歌曲名 
-        private string _Singer;//歌手 
-        private string _Language;//语音 
-        private string _MovieType;//影片类型 
-        private string _DanceType;//舞蹈类型 
-        private string _SongCatory;//歌曲分类 
-        private string _PopularType;//流行类别 
-        private string _PictureType;//画面类型 
-        private string _Voice;//音轨 
-        private string _WordCount;//歌词字数 
-        private string _YuanPanChang;//原盘长 
-        private string _HuaZhi;//画质 
-
-        public string Number
-        {
-            get { return _Number; }
-            set { _Number = value; }
-        }
-
-        public string SongName
-        {
-            get { return _SongName; }
-            set { _SongName = value; }
-        }
-
-        public string Singer
-        {
-            get { return _Singer; }
-            set { _Singer = value; }
-        }
-
-        public string Language
-        {
-            get { return _Language; }
-            set { _Language = value; }
-        }
-
-        public string MovieType
-        {
-            get { return _MovieType; }
-            set { _MovieType = value; }
-        }
-
-        public string DanceType
-        {
-            get { return _DanceType; }
-            set { _DanceType = value; }
-        }
-
-        public string SongCatory
-        {
-            get { return _SongCatory; }
-            set { _SongCatory = value; }
-        }
-
-        public string PopularType
-        {
-            get { return _PopularType; }
-            set { _PopularType = value; }
-        }
-
-        public string PictureType
-        {
-            get { return _PictureType; }
-            set { _PictureType = value; }
-        }
-
-        public string Voice
-        {
-            get { return _Voice; }
-            set { _Voice = value; }
-        }
-
-        public string WordCount
-        {
-            get { return _WordCount; }
-            set { _WordCount = value; }
-        }
-
-        public string YuanPanChang
-        {
-            get { return _YuanPanChang; }
-            set { _YuanPanChang = value; }
-        }
-
-        public string HuaZhi
-        {
-            get { return _HuaZhi; }
-            set { _HuaZhi = value; }
-        }
-
         public string LineEnd
         {
             get
@@ -132,7 +35,7 @@ namespace AddSongForAndroid
             Temp1.Append(SongName + "|");
             // The checks give the same text as appending the value plus "|" directly, since a null
             // string concatenates as empty. A missing field still takes one "|", so the column
-            // count never shifts. Number and SongName at 125 and 126 are appended without a check
+            // count never shifts. Number and SongName above are appended without a check
             // for the same reason.
             Temp1.Append(string.IsNullOrEmpty(Singer) ? "|" : Singer + "|");
             Temp1.Append(string.IsNullOrEmpty(Language) ? "|" : Language + "|");

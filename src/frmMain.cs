@@ -774,8 +774,8 @@ namespace AddSongForAndroid
                     while (!string.IsNullOrEmpty(line = sr.ReadLine()))
                     {
                         // Only lines wrapped in "|" are taken. The two Substring calls remove one
-                        // character from each end, so "|n|...|h||" becomes "n|...|h|". Splitting
-                        // that gives 13 fields plus one empty field, and the grid has columns for
+                        // character from each end, so "|n|...|h|||" becomes "n|...|h||". Splitting
+                        // that gives 13 fields plus two empty fields, and the grid has columns for
                         // them.
                         if (line[0] == '|' && line[line.Length - 1] == '|')
                         {
