@@ -344,7 +344,7 @@ namespace AddSongForAndroid
                 sw.Close();
                 sw.Dispose();
                 StreamWriter sd = new StreamWriter(strDelSongTxt, true, System.Text.Encoding.UTF8);
-                sd.WriteLine(song.Number);
+                sd.Write(song.Number + song.LineEnd);
                 sd.Close();
                 sd.Dispose();
                 // ClearData empties the path box, so the next Add needs a newly opened file.
