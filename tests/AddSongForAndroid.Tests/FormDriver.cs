@@ -34,6 +34,10 @@ namespace AddSongForAndroid.Tests
         {
             driver = driver ?? new FormDriver();
             Exception failure = null;
+            // Mono's open-file dialog opens in the folder it showed last, kept in ~/.mono/mwf_config. A folder that
+            // is gone makes it refuse every file and one with pictures can hang it as it closes, so it opens here.
+            typeof(Form).Assembly.GetType("System.Windows.Forms.MWFConfig").GetMethod("SetValue")
+                .Invoke(null, new object[] { "FileDialog", "LastFolder", driver.Folder });
             Thread ui = new Thread(() =>
             {
                 driver.Form = new frmMain();
