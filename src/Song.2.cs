@@ -58,22 +58,21 @@ namespace AddSongForAndroid
         /// <returns></returns>
         public string GetSongLineEnter()
         {
-            // The fields are joined in the same order as GetSongLine but with no "|" between them.
-            // Null fields become empty text. Only the "||" tail and CR LF are added after the
-            // fields.
-            string Temp = Number
-                + SongName
-                + Singer
-                + Language
-                + MovieType
-                + DanceType
-                + SongCatory
-                + PopularType
-                + PictureType
-                + Voice
-                + WordCount
-                + YuanPanChang
-                + HuaZhi
+            // The same text as GetSongLine, each field followed by "|", then CR LF. Null fields
+            // become empty text.
+            string Temp = "|" + Number + "|"
+                + SongName + "|"
+                + Singer + "|"
+                + Language + "|"
+                + MovieType + "|"
+                + DanceType + "|"
+                + SongCatory + "|"
+                + PopularType + "|"
+                + PictureType + "|"
+                + Voice + "|"
+                + WordCount + "|"
+                + YuanPanChang + "|"
+                + HuaZhi + "|"
                 + "||"
                 + LineEnd;
             return Temp;

@@ -353,10 +353,8 @@ namespace AddSongForAndroid
                 Querry_8000();
                 txtSongCode.Text = this.max_80000.ToString("d8");
                 //添加文件到加歌文件夹
-                int indexpoint = this.OpenSongPath.LastIndexOf('.');
-                // File.Copy is called without overwrite, so it throws when a file of that name
-                // already exists in addsong.
-                File.Copy(this.OpenSongPath, batchAddSongPath + "\\addsong\\" + song.Number + this.OpenSongPath.Substring(indexpoint, this.OpenSongPath.Length - indexpoint));
+                // A file left in addsong under this number is replaced by the chosen one.
+                File.Copy(this.OpenSongPath, batchAddSongPath + "\\addsong\\" + song.Number + Path.GetExtension(this.OpenSongPath), true);
                 MessageBox.Show("添加成功!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
             catch (Exception ex)
@@ -451,16 +449,16 @@ namespace AddSongForAndroid
         #region 删除歌号文件
         /// <summary>
         /// Removes one record from the raw bytes of delsong.txt and writes the result back to
-        /// strDelSongTxt. Records are taken as fixed 10-byte slots starting at offset 3, which fits
-        /// an 8-digit number plus CRLF in UTF-8 after the 3-byte UTF-8 mark that StreamWriter
-        /// writes at the start of a new file. Each slot is compared with the first 8 bytes of the
-        /// search bytes, both decoded as UTF-16. Only the first matching slot is removed. When
-        /// nothing matches, the file is left as it is.
+        /// strDelSongTxt. Records start at offset 3, after the 3-byte UTF-8 mark that StreamWriter
+        /// writes at the start of a new file, and each one runs to its line feed. The number in each
+        /// record, without CRLF, is compared with the search bytes, both decoded as UTF-8. Only the
+        /// first matching record is removed. When nothing matches, the file is left as it is.
         /// </summary>
         private void SeekAndDeleteSongNoArray(ref byte[] byteSongNo, byte[] byteCurrentSongNo)
         {
             int startindex = -1;
-            // Ten bytes per slot: eight digit bytes plus carriage return and line feed.
+            // The number's bytes plus carriage return and line feed: ten bytes for an 8-digit number,
+            // fewer for a shorter one, so each record is measured up to its line feed.
             int songNoSectorLength = 10;
             int SongLineSectorLength = 8;
             //文件开始编码非数字
@@ -468,7 +466,9 @@ namespace AddSongForAndroid
             //得到要删除歌曲数据的起始位置
             while (songNoIndex < byteSongNo.Length)
             {
-                if (Encoding.Unicode.GetString(byteSongNo, songNoIndex, SongLineSectorLength).Equals(Encoding.Unicode.GetString(byteCurrentSongNo, 0, SongLineSectorLength)))
+                songNoSectorLength = Array.IndexOf(byteSongNo, (byte)10, songNoIndex) + 1 - songNoIndex;
+                SongLineSectorLength = songNoSectorLength - 2;
+                if (Encoding.UTF8.GetString(byteSongNo, songNoIndex, SongLineSectorLength).Equals(Encoding.UTF8.GetString(byteCurrentSongNo)))
                 {
                     //放到截掉的起始记录
                     startindex = songNoIndex;
@@ -499,7 +499,7 @@ namespace AddSongForAndroid
         #region 删除一首歌曲
         /// <summary>
         /// Deletes the selected song from the list, the media file, the grid, addsong.txt and
-        /// delsong.txt, in that order. Nothing happens unless the number of the clicked row is in
+        /// delsong.txt, in that order. Nothing happens unless the number of the current row is in
         /// listSongNumber.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
@@ -510,12 +510,14 @@ namespace AddSongForAndroid
                 {
                     if (MessageBox.Show("你确定要删除这首歌曲吗?", Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                     {
+                        //方向键换行时不经过单击,以当前行的歌号为准
+                        strSongNumber = dgvMain.CurrentRow.Cells["歌号"].Value.ToString();
                         if (listSongNumber.Contains(Convert.ToInt32(strSongNumber.Trim())))
                         {
                             //删除数字列表中相应数据
                             listSongNumber.Remove(Convert.ToInt32(strSongNumber.Trim()));
                             //删除文件
-                            string[] files = Directory.GetFiles(batchAddSongPath + "\\addsong", strSongNumber + "*");
+                            string[] files = Directory.GetFiles(batchAddSongPath + "\\addsong", strSongNumber + ".*");
                             if (files.Length > 0)
                             {
                                 File.Delete(files[0]);
@@ -552,6 +554,7 @@ namespace AddSongForAndroid
                             sw.Dispose();
                             //从删歌文件中删除该歌号
                             Song song = GetSong();
+                            song.Number = strSongNumber;
                             byte[] currtentsonglinebyte = song.GetSongNoByte();
                             byte[] songnolist = File.ReadAllBytes(strDelSongTxt);
                             SeekAndDeleteSongNoArray(ref songnolist, currtentsonglinebyte);
@@ -741,8 +744,7 @@ namespace AddSongForAndroid
                     this.btnModify.Enabled = true;
                     this.btnDelete.Enabled = true;
                     this.btnBatchAdd.Enabled = false;
-                    // listSongNumber is not cleared here, so numbers loaded from an earlier folder
-                    // in this session stay in it.
+                    this.listSongNumber.Clear();
                     this.dgvMain.Rows.Clear();
 
 
@@ -771,24 +773,30 @@ namespace AddSongForAndroid
                     string[] songLines;
                     // Reading stops at the first empty line, so lines after a blank line are not
                     // loaded.
-                    while (!string.IsNullOrEmpty(line = sr.ReadLine()))
+                    try
                     {
-                        // Only lines wrapped in "|" are taken. The two Substring calls remove one
-                        // character from each end, so "|n|...|h|||" becomes "n|...|h||". Splitting
-                        // that gives 13 fields plus two empty fields, and the grid has columns for
-                        // them.
-                        if (line[0] == '|' && line[line.Length - 1] == '|')
+                        while (!string.IsNullOrEmpty(line = sr.ReadLine()))
                         {
-                            line = line.Substring(1, line.Length - 1);
-                            line = line.Substring(0, line.Length - 1);
-                            songLines = line.Split('|');
-                            dgvMain.Rows.Add(songLines);
-                            // Convert.ToInt32 throws on a first field that is not a number. The
-                            // catch below then shows the whole exception.
-                            listSongNumber.Add(Convert.ToInt32(songLines[0].Trim()));
+                            // Only lines wrapped in "|" are taken. The two Substring calls remove one
+                            // character from each end, so "|n|...|h|||" becomes "n|...|h||". Splitting
+                            // that gives 13 fields plus two empty fields, and the grid has columns for
+                            // them.
+                            if (line[0] == '|' && line[line.Length - 1] == '|')
+                            {
+                                line = line.Substring(1, line.Length - 1);
+                                line = line.Substring(0, line.Length - 1);
+                                songLines = line.Split('|');
+                                dgvMain.Rows.Add(songLines);
+                                // Convert.ToInt32 throws on a first field that is not a number. The
+                                // catch below then shows the whole exception, and the file is closed first.
+                                listSongNumber.Add(Convert.ToInt32(songLines[0].Trim()));
+                            }
                         }
                     }
-                    sr.Close();
+                    finally
+                    {
+                        sr.Close();
+                    }
                     dgvMain.CurrentCell = null;
                     //读取最后的歌号文件
                     string strfile = batchAddSongPath + "\\addsong\\msNo.txt";

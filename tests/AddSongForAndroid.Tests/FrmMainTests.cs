@@ -304,8 +304,27 @@ namespace AddSongForAndroid.Tests
                 Assert.Equal(new object[] { "00800000", "00800002" }, new[] { Row(d, 0)[0], Row(d, 1)[0] });
                 Assert.Equal(new[] { "|00800000|一|甲||||||||1|1||||", "|00800002|三|丙||||||||1|1||||" },
                     File.ReadAllLines(InBatch(d, "addsong.txt")));
-                Assert.Equal(Encoding.UTF8.GetPreamble().Concat(Encoding.ASCII.GetBytes("00800000\r\n00800002\r\n")),
-                    File.ReadAllBytes(InBatch(d, "delsong.txt")));
+                byte[] numbersLeft = Encoding.UTF8.GetPreamble().Concat(Encoding.ASCII.GetBytes("00800000\r\n00800002\r\n")).ToArray();
+                Assert.Equal(numbersLeft, File.ReadAllBytes(InBatch(d, "delsong.txt")));
+
+                // "00800" is shorter than eight digits and begins the other media names. The arrow key moves the
+                // current row without a click, and the current row is the one deleted.
+                OpenSong(d, "d.mp3");
+                Fill(d, "00800", "四", "丁");
+                d.Click("btnAdd");
+                AddSong(d, "五", "戊", "e.mp3");
+                ClickRow(d, 2);
+                DataGridView grid = d.Get<DataGridView>("dgvMain");
+                grid.CurrentCell = grid.Rows[3].Cells[0];
+                d.Click("btnDelete");
+                ClickRow(d, 2);
+                d.Click("btnDelete");
+
+                Assert.Equal(new[] { "你确定要删除这首歌曲吗?", "删除成功!", "你确定要删除这首歌曲吗?", "删除成功!" }, d.Messages.Skip(d.Messages.Count - 4));
+                Assert.Equal(new[] { "00800000.mp3", "00800002.mp3", "addsong.txt", "delsong.txt", "msNo.txt" },
+                    Directory.GetFiles(Path.Combine(d.Folder, "addsong")).Select(Path.GetFileName).OrderBy(f => f, StringComparer.Ordinal));
+                Assert.Equal(2, File.ReadAllLines(InBatch(d, "addsong.txt")).Length);
+                Assert.Equal(numbersLeft, File.ReadAllBytes(InBatch(d, "delsong.txt")));
             });
         }
 
@@ -324,6 +343,13 @@ namespace AddSongForAndroid.Tests
                 Assert.True(d.Get<Button>("btnBatchAdd").Enabled);
                 d.Click("btnBatchAdd");
                 Assert.Equal("00800001", d.Get<TextBox>("txtSongCode").Text);
+
+                // The finished batch is moved away, and a new one starts in the folder with the first number again.
+                d.Click("btnClose");
+                Directory.Move(Path.Combine(d.Folder, "addsong"), Path.Combine(d.Folder, "addsong-1"));
+                d.Click("btnBatchAdd");
+                AddSong(d, "甜蜜蜜", "邓丽君", "b.mp3");
+                Assert.StartsWith("|00800000|甜蜜蜜|", File.ReadAllLines(InBatch(d, "addsong.txt")).Single());
             });
         }
 
@@ -344,7 +370,7 @@ namespace AddSongForAndroid.Tests
         {
             Song song = new Song { Number = "00800001", SongName = "吻别", Language = "2", WordCount = "2" };
             Assert.Equal("|00800001|吻别||2|||||||2|||||", song.GetSongLine());
-            Assert.Equal("00800001吻别22||\r\n", song.GetSongLineEnter());
+            Assert.Equal(song.GetSongLine() + "\r\n", song.GetSongLineEnter());
             Assert.Equal(new[] { "00800001", "吻别", null, "2", null, null, null, null, null, null, "2", null, null, "", "" }, song.GetSongArray());
             Assert.Equal(song.GetSongArray().Concat(new[] { "\r\n" }), song.GetSongArrayEnter());
             Assert.Equal(Encoding.UTF8.GetBytes(song.GetSongLine()), song.GetSongByte());
