@@ -1,4 +1,3 @@
-using System.Linq;
 using System.Text;
 
 namespace AddSongForAndroid
@@ -12,11 +11,9 @@ namespace AddSongForAndroid
         {
             get
             {
-                // The bytes 13 and 10 decode as CR LF, so every line this class ends is a
+                // Every line this class ends is a
                 // Windows-style "\r\n" whatever the host's Environment.NewLine is.
-                byte[] TempBytes = new byte[2] { 13, 10 };
-                string Temp = Encoding.UTF8.GetString(TempBytes);
-                return Temp;
+                return "\r\n";
             }
         }
 
@@ -60,7 +57,7 @@ namespace AddSongForAndroid
         {
             // The same text as GetSongLine, each field followed by "|", then CR LF. Null fields
             // become empty text.
-            string Temp = "|" + Number + "|"
+            return "|" + Number + "|"
                 + SongName + "|"
                 + Singer + "|"
                 + Language + "|"
@@ -75,7 +72,6 @@ namespace AddSongForAndroid
                 + HuaZhi + "|"
                 + "||"
                 + LineEnd;
-            return Temp;
         }
 
         /// <summary>
@@ -87,7 +83,7 @@ namespace AddSongForAndroid
             // The array has 15 elements: the thirteen fields in line order, then two empty strings
             // that stand for the "||" tail. Null fields stay null here and are not turned into
             // empty strings.
-            string[] Temp = new string[]{
+            return new string[]{
                 Number,
                 SongName ,
                 Singer ,
@@ -104,7 +100,6 @@ namespace AddSongForAndroid
                 "" ,
                 ""  
              };
-            return Temp;
         }
 
         /// <summary>
@@ -115,7 +110,7 @@ namespace AddSongForAndroid
         {
             // This array has the same 15 elements as GetSongArray plus a 16th that holds CR LF, so
             // callers that join it must not add their own line break.
-            string[] Temp = new string[]{
+            return new string[]{
                 Number,
                 SongName ,
                 Singer ,
@@ -133,7 +128,6 @@ namespace AddSongForAndroid
                 "",
                 LineEnd//尾部添加换行符
              };
-            return Temp;
         }
 
         /// <summary>
@@ -161,8 +155,7 @@ namespace AddSongForAndroid
             // This must produce the same text as GetSongLine, so any change to the field order or
             // separators has to be made in both places. Encoding.UTF8.GetBytes writes no
             // byte-order mark.
-            byte[] Temp = Encoding.UTF8.GetBytes(Temp1.ToString());
-            return Temp;
+            return Encoding.UTF8.GetBytes(Temp1.ToString());
         }
 
         /// <summary>
@@ -173,8 +166,7 @@ namespace AddSongForAndroid
         {
             // Encoding.GetBytes throws ArgumentNullException when Number is null, so Number must
             // be set before this call.
-            byte[] Temp = Encoding.UTF8.GetBytes(Number);
-            return Temp;
+            return Encoding.UTF8.GetBytes(Number);
         }
 
         /// <summary>
@@ -185,9 +177,7 @@ namespace AddSongForAndroid
         {
             // Concatenation turns a null Number into empty text, so this call returns just the CR
             // LF bytes instead of throwing.
-            string SongTemp = Number + LineEnd;
-            byte[] Temp = Encoding.UTF8.GetBytes(SongTemp);
-            return Temp;
+            return Encoding.UTF8.GetBytes(Number + LineEnd);
         }
     }
 }
