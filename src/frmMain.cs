@@ -21,10 +21,10 @@ namespace AddSongForAndroid
         string strSongNumber;
         Song currentSong;
         /// <summary>
-        /// Holds the next suggested song number, not the largest one in use: Querry_8000 stores the
+        /// Holds the next suggested song number, not the largest one in use: QueryNextSongNumber stores the
         /// largest plus one.
         /// </summary>
-        int max_80000;//存储右边数据库中最大歌号
+        int nextSongNumber;//存储右边数据库中最大歌号
         /// <summary>
         /// Integer form of every number in the grid, kept in step with the rows so duplicates can
         /// be refused before anything is written.
@@ -154,7 +154,7 @@ namespace AddSongForAndroid
                 }
                 // Suggests the next number only when the batch already holds songs. An empty batch
                 // keeps the value read from msNo.txt.
-                if (listSongNumber.Count > 0) { Querry_8000(); txtSongCode.Text = this.max_80000.ToString("d8"); }
+                if (listSongNumber.Count > 0) { QueryNextSongNumber(); txtSongCode.Text = this.nextSongNumber.ToString("d8"); }
             }
             catch (Exception ex)
             {
@@ -272,12 +272,12 @@ namespace AddSongForAndroid
         #endregion
         #region 取得当前的最大歌号,从右边数据中文件中取得
         /// <summary>
-        /// Sets max_80000 to one above the largest number in the list. For example, numbers 800000
+        /// Sets nextSongNumber to one above the largest number in the list. For example, numbers 800000
         /// and 800003 give 800004, shown as "00800004". At 99999998 or more the value falls back to
         /// 0, so the suggestion never grows past eight digits. With an empty list the value comes
         /// from msNo.txt, or 0 when that file does not exist.
         /// </summary>
-        private void Querry_8000()
+        private void QueryNextSongNumber()
         {
             int songNO;
             if (listSongNumber.Count > 0)
@@ -288,19 +288,19 @@ namespace AddSongForAndroid
                 songNO = Convert.ToInt32(listSongNumber[listSongNumber.Count - 1]);
                 if (songNO < 100000000 - 2)
                 {
-                    max_80000 = songNO + 1;
+                    nextSongNumber = songNO + 1;
                 }
                 else
                 {
-                    max_80000 = 0;
+                    nextSongNumber = 0;
                 }
             }
             else
             {
                 string strfile = batchAddSongPath + "\\addsong\\msNo.txt";
                 if (File.Exists(strfile))
-                    max_80000 = ReadSongNo(strfile);
-                else max_80000 = 0;
+                    nextSongNumber = ReadSongNo(strfile);
+                else nextSongNumber = 0;
             }
 
         }
@@ -350,8 +350,8 @@ namespace AddSongForAndroid
                 // ClearData empties the path box, so the next Add needs a newly opened file.
                 // OpenSongPath keeps the old path.
                 ClearData();
-                Querry_8000();
-                txtSongCode.Text = this.max_80000.ToString("d8");
+                QueryNextSongNumber();
+                txtSongCode.Text = this.nextSongNumber.ToString("d8");
                 //添加文件到加歌文件夹
                 // A file left in addsong under this number is replaced by the chosen one.
                 File.Copy(this.OpenSongPath, batchAddSongPath + "\\addsong\\" + song.Number + Path.GetExtension(this.OpenSongPath), true);
@@ -585,7 +585,7 @@ namespace AddSongForAndroid
             this.btnBatchAdd.Enabled = true;
             string strfile = batchAddSongPath + "\\addsong\\msNo.txt";
             if (File.Exists(strfile))
-                writeSongNo(strfile, this.max_80000.ToString("d8"));
+                writeSongNo(strfile, this.nextSongNumber.ToString("d8"));
             dgvMain.Rows.Clear();//清空该控件
             this.ClearData();
             MessageBox.Show("继续选目录可以制作新的批量歌单或关闭软件.", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -653,8 +653,8 @@ namespace AddSongForAndroid
                     if (dgvMain.CurrentRow.Index == dgvMain.Rows.Count - 1)
                     {
                         ClearData();
-                        Querry_8000();
-                        txtSongCode.Text = max_80000.ToString("d8");
+                        QueryNextSongNumber();
+                        txtSongCode.Text = nextSongNumber.ToString("d8");
                         return;
                     }
                     if (dgvMain.CurrentRow != null)
@@ -802,14 +802,14 @@ namespace AddSongForAndroid
                     string strfile = batchAddSongPath + "\\addsong\\msNo.txt";
                     if (File.Exists(strfile))
                     {
-                        this.max_80000 = ReadSongNo(strfile);
-                        this.txtSongCode.Text = this.max_80000.ToString("d8");
+                        this.nextSongNumber = ReadSongNo(strfile);
+                        this.txtSongCode.Text = this.nextSongNumber.ToString("d8");
                     }
                     else
                     {
                         // Starting value for a new batch, shown as "00800000".
-                        this.max_80000 = 800000;
-                        this.txtSongCode.Text = this.max_80000.ToString("d8");
+                        this.nextSongNumber = 800000;
+                        this.txtSongCode.Text = this.nextSongNumber.ToString("d8");
                         File.Create(strfile).Close();
                     }
 
@@ -889,7 +889,7 @@ namespace AddSongForAndroid
         {
             string strfile = batchAddSongPath + "\\addsong\\msNo.txt";
 
-            if (File.Exists(strfile)) writeSongNo(strfile, this.max_80000.ToString("d8"));
+            if (File.Exists(strfile)) writeSongNo(strfile, this.nextSongNumber.ToString("d8"));
         }
         #endregion
 
