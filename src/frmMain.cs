@@ -460,15 +460,15 @@ namespace AddSongForAndroid
             // The number's bytes plus carriage return and line feed: ten bytes for an 8-digit number,
             // fewer for a shorter one, so each record is measured up to its line feed.
             int songNoSectorLength = 10;
-            int SongLineSectorLength = 8;
+            int songNoLength = 8;
             //文件开始编码非数字
             int songNoIndex = 3;
             //得到要删除歌曲数据的起始位置
             while (songNoIndex < byteSongNo.Length)
             {
                 songNoSectorLength = Array.IndexOf(byteSongNo, (byte)10, songNoIndex) + 1 - songNoIndex;
-                SongLineSectorLength = songNoSectorLength - 2;
-                if (Encoding.UTF8.GetString(byteSongNo, songNoIndex, SongLineSectorLength).Equals(Encoding.UTF8.GetString(byteCurrentSongNo)))
+                songNoLength = songNoSectorLength - 2;
+                if (Encoding.UTF8.GetString(byteSongNo, songNoIndex, songNoLength).Equals(Encoding.UTF8.GetString(byteCurrentSongNo)))
                 {
                     //放到截掉的起始记录
                     startindex = songNoIndex;
@@ -555,9 +555,9 @@ namespace AddSongForAndroid
                             //从删歌文件中删除该歌号
                             Song song = GetSong();
                             song.Number = strSongNumber;
-                            byte[] currtentsonglinebyte = song.GetSongNoByte();
+                            byte[] currentSongNoByte = song.GetSongNoByte();
                             byte[] songnolist = File.ReadAllBytes(strDelSongTxt);
-                            SeekAndDeleteSongNoArray(ref songnolist, currtentsonglinebyte);
+                            SeekAndDeleteSongNoArray(ref songnolist, currentSongNoByte);
                             dgvMain.CurrentCell = null;
                             ClearData();
                             MessageBox.Show("删除成功!", Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
