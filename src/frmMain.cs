@@ -148,7 +148,7 @@ namespace AddSongForAndroid
                 {
                     // Moves the mouse pointer onto the form once a file is chosen.
                     Cursor.Position = this.Location;
-                    this.OpenSongPath = dialog.FileName; ;
+                    this.OpenSongPath = dialog.FileName;
                     this.txtSongPath.Text = dialog.FileName;
                     this.axWindowsMediaPlayer1.URL = dialog.FileName;
                 }
@@ -285,7 +285,7 @@ namespace AddSongForAndroid
                 // Sorting puts the largest number last. The list is sorted in place, so its order
                 // no longer follows the grid.
                 listSongNumber.Sort();
-                songNO = Convert.ToInt32(listSongNumber[listSongNumber.Count - 1]);
+                songNO = listSongNumber[listSongNumber.Count - 1];
                 if (songNO < 100000000 - 2)
                 {
                     nextSongNumber = songNO + 1;
@@ -462,7 +462,7 @@ namespace AddSongForAndroid
             int songNoSectorLength = 10;
             int songNoLength = 8;
             //文件开始编码非数字
-            int songNoIndex = 3;
+            int songNoIndex = Encoding.UTF8.GetPreamble().Length;
             //得到要删除歌曲数据的起始位置
             while (songNoIndex < byteSongNo.Length)
             {
@@ -608,11 +608,11 @@ namespace AddSongForAndroid
             {
                 if (string.IsNullOrEmpty(this.txtSongName.Text.Trim()))
                 {
-                    this.txtSongWordCount.Text = Convert.ToString(string.Empty);
+                    this.txtSongWordCount.Text = string.Empty;
                 }
                 else if (songname.Length > 9)
                 {
-                    this.txtSongWordCount.Text = Convert.ToString(9);
+                    this.txtSongWordCount.Text = "9";
                 }
                 else
                 {
@@ -623,7 +623,7 @@ namespace AddSongForAndroid
             {
                 if (words.Length > 9)
                 {
-                    this.txtSongWordCount.Text = Convert.ToString(9);
+                    this.txtSongWordCount.Text = "9";
                 }
                 else
                 {
@@ -832,7 +832,7 @@ namespace AddSongForAndroid
         /// </summary>
         private void txtSongCode_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!(Char.IsNumber(e.KeyChar) || (e.KeyChar == (char)13) || (e.KeyChar == (char)8)))
+            if (!(Char.IsNumber(e.KeyChar) || (e.KeyChar == (char)Keys.Enter) || (e.KeyChar == (char)Keys.Back)))
             {
                 MessageBox.Show("歌曲编号为数字，请输入数字!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                 e.Handled = true;
@@ -851,8 +851,7 @@ namespace AddSongForAndroid
             StreamWriter sw = new StreamWriter(fs, System.Text.Encoding.Default);
 
             byte[] bstr = Encoding.ASCII.GetBytes(strcount);
-            String encoded = Convert.ToBase64String(bstr);
-            sw.WriteLine(encoded.ToString());
+            sw.WriteLine(Convert.ToBase64String(bstr));
             sw.Close();
             fs.Close();
         }
@@ -872,7 +871,7 @@ namespace AddSongForAndroid
             string strline = string.Empty;
             while (!string.IsNullOrEmpty(strline = sr1.ReadLine()))
             {
-                byte[] astr = Convert.FromBase64String(strline.ToString());
+                byte[] astr = Convert.FromBase64String(strline);
                 Int32.TryParse(Encoding.ASCII.GetString(astr), out out_songno);
             }
             sr1.Close();
