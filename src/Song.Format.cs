@@ -11,8 +11,7 @@ namespace AddSongForAndroid
         {
             get
             {
-                // Every line this class ends is a
-                // Windows-style "\r\n" whatever the host's Environment.NewLine is.
+                // Every line this class ends is a Windows-style "\r\n" whatever the host's Environment.NewLine is.
                 return "\r\n";
             }
         }
