@@ -460,7 +460,7 @@ namespace AddSongForAndroid
             // The number's bytes plus carriage return and line feed: ten bytes for an 8-digit number,
             // fewer for a shorter one, so each record is measured up to its line feed.
             int songNoSectorLength = 10;
-            int songNoLength = 8;
+            int songNoLength;
             //文件开始编码非数字
             int songNoIndex = Encoding.UTF8.GetPreamble().Length;
             //得到要删除歌曲数据的起始位置
